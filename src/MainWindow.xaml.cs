@@ -33,19 +33,20 @@ namespace SQlitetransactions
                         transO))
                 {
 
-                    // The context is not disposed here; its connection enlists in the ambient
-                    // scope when it opens.
-                    var context = new transactionsEntities();
+                    // Its connection enlists in the ambient scope when it opens.
+                    using (var context = new transactionsEntities())
+                    {
 
-                    var sql = "select * from Authors where IDAuthor = 1";
-                    // FirstOrDefault gives null when no author has ID 1, and the result is not
-                    // used further.
-                    var findingAuthor = context.Authors.SqlQuery(sql).FirstOrDefault();
+                        var sql = "select * from Authors where IDAuthor = 1";
+                        // FirstOrDefault gives null when no author has ID 1, and the result is not
+                        // used further.
+                        var findingAuthor = context.Authors.SqlQuery(sql).FirstOrDefault();
 
-                    string find = "select * from Songs where IDAuthor = 1";
-                    var finding = context.Songs.SqlQuery(find).ToList();                    
-                    // Count on the list already loaded by ToList runs no further query.
-                    int a = finding.Count(); 
+                        string find = "select * from Songs where IDAuthor = 1";
+                        var finding = context.Songs.SqlQuery(find).ToList();                    
+                        // Count on the list already loaded by ToList runs no further query.
+                        int a = finding.Count(); 
+                    }
                 }
             }
             catch (Exception ex)

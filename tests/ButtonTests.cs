@@ -36,8 +36,8 @@ namespace SQlitetransactions.Tests
             // The steps of MainWindow.button1_Click.
             var transO = new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted };
             using (new TransactionScope(TransactionScopeOption.Required, transO))
+            using (var context = new transactionsEntities())
             {
-                var context = new transactionsEntities();
                 var findingAuthor = context.Authors.SqlQuery("select * from Authors where IDAuthor = 1").FirstOrDefault();
                 var finding = context.Songs.SqlQuery("select * from Songs where IDAuthor = 1").ToList();
 
