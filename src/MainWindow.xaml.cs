@@ -45,7 +45,7 @@ namespace SQlitetransactions
                         string find = "select * from Songs where IDAuthor = 1";
                         var finding = context.Songs.SqlQuery(find).ToList();                    
                         // Count on the list already loaded by ToList runs no further query.
-                        int a = finding.Count(); 
+                        int songCount = finding.Count(); 
                     }
                 }
             }
