@@ -51,7 +51,7 @@ namespace SQlitetransactions
             }
             catch (Exception ex)
             {
-                // Any failure, including a missing connection string or the model check below,
+                // Any failure, including a missing connection string or the context's model check,
                 // ends here as a message.
                 MessageBox.Show(ex.Message);
             }
